@@ -144,12 +144,12 @@ public class HUD_SteeringMenu_Settings : HUD_Label
         float cornerY = topMargin + Settings.scaleY(50);
         float itemSize = Settings.scaleY(420);
 
-        // With s = scaleY(420) and g = gap, button2 spans centre-s/2 to centre+s/2, and buttons 1
+        // With s = itemSize and g = gap, button2 spans centre-s/2 to centre+s/2, and buttons 1
         // and 3 sit one gap beyond each edge, keeping the row of three symmetric about the screen
         // centre.
-        this.button1Rect = new Rect(cornerX - Settings.scaleY(420) - (Settings.scaleY(420) / 2f) - gap , cornerY, itemSize, itemSize);
-        this.button2Rect = new Rect(cornerX - Settings.scaleY(420) / 2f, cornerY, itemSize, itemSize);
-        this.button3Rect = new Rect(cornerX + Settings.scaleY(420) / 2f + gap, cornerY, itemSize, itemSize);
+        this.button1Rect = new Rect(cornerX - itemSize - (itemSize / 2f) - gap , cornerY, itemSize, itemSize);
+        this.button2Rect = new Rect(cornerX - itemSize / 2f, cornerY, itemSize, itemSize);
+        this.button3Rect = new Rect(cornerX + itemSize / 2f + gap, cornerY, itemSize, itemSize);
 	}
 
 
